@@ -1,0 +1,12 @@
+namespace solneVik.Scheduler.Core.Bus.Commands;
+
+/// <summary>
+/// Command used to finish a task
+/// </summary>
+public interface IFinishCommand : ISchedulerCommand
+{
+    /// <summary>
+    /// Why this task has finished (success AND fail)
+    /// </summary>
+    public string Reason { get; init; }
+}
