@@ -8,5 +8,5 @@ public interface IFinishCommand : ISchedulerCommand
     /// <summary>
     /// Why this task has finished (success AND fail)
     /// </summary>
-    public string Reason { get; init; }
+    string Reason { get; init; }
 }

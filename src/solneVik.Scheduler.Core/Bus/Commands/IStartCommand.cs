@@ -8,5 +8,5 @@ public interface IStartCommand : ISchedulerCommand
     /// <summary>
     /// Options that are used to pass service-specific task settings
     /// </summary>
-    public string Options { get; set; }
+    string Options { get; set; }
 }
